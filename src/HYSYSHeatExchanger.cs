@@ -400,7 +400,7 @@ namespace HYSYSObjects
 
         private QualifierValue _Zones = new QualifierValue();
 
-        public HYSYSHeatExchanger(bool outputPressureSpecified)
+        public HYSYSHeatExchanger(bool outputPressureSpecified) : this()
         {
             bOutputPressureSpecified = outputPressureSpecified;
             this.ColdSideInletStreams = new List<string>();
