@@ -36,7 +36,7 @@ namespace HYSYSObjects
         public static string GetMethodName(string p2Set)
         {
             var methodeName = string.Empty;
-            var hysysFPs = g_Map[strFluidPackagesInDic] as HYSYSFluidPackages;
+            var hysysFPs = g_Map.ContainsKey(strFluidPackagesInDic) ? g_Map[strFluidPackagesInDic] as HYSYSFluidPackages : null;
             if (hysysFPs != null)
             {
                 foreach (var tmpP in hysysFPs.EOSFluidPackages)
@@ -72,7 +72,7 @@ namespace HYSYSObjects
         /// <returns>物性包键值</returns>
         public static string GetThermoKeyByPackageName(string packageName)
         {
-            var hysysFPs = g_Map[strFluidPackagesInDic] as HYSYSFluidPackages;
+            var hysysFPs = g_Map.ContainsKey(strFluidPackagesInDic) ? g_Map[strFluidPackagesInDic] as HYSYSFluidPackages : null;
             var thomoKey = string.Empty;
             if (hysysFPs == null)
             {

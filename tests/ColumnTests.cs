@@ -78,12 +78,32 @@ namespace HYSYSObjects.Tests
         }
 
         [Fact]
-        public void RemoveInternalStreamsLeavesTheOutsideStreams()
+        public void PickupListsSideRectifierFeedsWithNoStreamObjects()
         {
+            column.SIDESTRIPPERS.Clear();
+            column.SIDERECTIFIERS.Add(stripper);
+
+            column.PickupColumnMainFeedsAndProducts(new List<HYSYSStream>());
+
+            Assert.Equal(new[] { "FEED", "STEAM" }, column.HYSYSMainFlowsheetFeeds);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void RemoveInternalStreamsLeavesTheOutsideStreams(bool withSideColumnStreams)
+        {
+            // the whole column's lists may hold the side columns' streams too: then an internal stream stands on both sides
+            if (withSideColumnStreams)
+            {
+                column.InletStreams.AddRange(stripper.InletStreams);
+                column.OutletStreams.AddRange(stripper.OutletStreams);
+            }
+
             column.RemoveInternalStreams(new List<string> { "STRVAP", "SIDEDRAW" });
 
-            Assert.Equal(new[] { "FEED" }, column.InletStreams);
-            Assert.Equal(new[] { "OVHD" }, column.OutletStreams);
+            Assert.Equal(withSideColumnStreams ? new[] { "FEED", "STEAM" } : new[] { "FEED" }, column.InletStreams);
+            Assert.Equal(withSideColumnStreams ? new[] { "OVHD", "KERO" } : new[] { "OVHD" }, column.OutletStreams);
         }
 
         static Specification Spec(HYSYSColumn owner, string unit, string stream)

@@ -30,5 +30,14 @@ namespace HYSYSObjects.Tests
             Assert.Equal("PengRob", HYSYSFluidPackages.GetThermoKeyByPackageName("PR"));
             Assert.Equal(string.Empty, HYSYSFluidPackages.GetThermoKeyByPackageName("NRTL"));
         }
+
+        [Fact]
+        public void LookupsGiveEmptyWhenNoFluidPackagesAreRegistered()
+        {
+            HYSYSBaseObject.g_Map.Remove("FluidPackages");
+
+            Assert.Equal(string.Empty, HYSYSFluidPackages.GetMethodName("PR"));
+            Assert.Equal(string.Empty, HYSYSFluidPackages.GetThermoKeyByPackageName("PR"));
+        }
     }
 }

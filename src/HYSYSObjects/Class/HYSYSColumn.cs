@@ -594,13 +594,13 @@ namespace HYSYSObjects
                 {
                     if (!this.OutletStreams.Contains(PFID))
                     {
+                        if (!this.HYSYSMainFlowsheetFeeds.Contains(PFID))
+                        {
+                            this.HYSYSMainFlowsheetFeeds.Add(PFID);
+                        }
+
                         foreach (HYSYSStream stmData in stmColl)
                         {
-                            if (!this.HYSYSMainFlowsheetFeeds.Contains(PFID))
-                            {
-                                this.HYSYSMainFlowsheetFeeds.Add(PFID);
-                            }
-
                             if (stmData.Stream == PFID)
                             {
                                 if (stmData.Destination.UID == colData.UID)
@@ -741,7 +741,7 @@ namespace HYSYSObjects
                 {
                     this.InletStreams.Remove(stmNm);
                 }
-                else if (this.OutletStreams.Contains(stmNm))
+                if (this.OutletStreams.Contains(stmNm))
                 {
                     this.OutletStreams.Remove(stmNm);
                 }
