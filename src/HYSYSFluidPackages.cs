@@ -90,6 +90,6 @@ namespace HYSYSObjects
 
             return thomoKey;
         }
-        static readonly string strFluidPackagesInDic = string.Format("FluidPackages");
+        static readonly string strFluidPackagesInDic = "FluidPackages";
     }
 }
